@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+
+namespace ThreadSafe
+{
+    /// <summary>
+    /// Every member here works on innerqueue under syncObj; the inherited Queue&lt;T&gt; storage is
+    /// never touched, so callers using a base Queue&lt;T&gt; reference bypass the lock.
+    /// </summary>
+    public class ThreadSafeQueue<T> : Queue<T>
+    {
+        readonly object syncObj = new Object();
+        readonly Queue<T> innerqueue = new Queue<T>();
+
+        readonly T NullValue = default(T);
+
+       
+        public int Count
+        {
+            get
+            {
+                int count;
+                lock (syncObj)
+                {
+                    count = innerqueue.Count;
+                }
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// Returns a snapshot copy taken under the lock; later changes to the queue do not show in
+        /// it.
+        /// </summary>
+        public T[] ToArray
+        {
+            get
+            {
+                T[] array;
+                lock (syncObj)
+                {
+                    array = innerqueue.ToArray();
+                }
+                return array;
+            }
+        }
+
+       
+        public bool Contains(T itm)
+        {
+            bool contains;
+            lock (syncObj)
+            {
+                contains = innerqueue.Contains(itm);
+            }
+            return contains;
+        }
+
+        public void Enqueue(T item)
+        {
+            lock (syncObj)
+            {
+                innerqueue.Enqueue(item);
+
+            } //Release lock
+        }
+
+        public T Dequeue()
+        {
+            // An empty queue yields default(T) instead of throwing, so a null or zero result
+            // cannot be told apart from a stored default value.
+            T item = NullValue;
+            lock (syncObj)
+            {
+                if (innerqueue.Count > 0)
+                {
+                    item = innerqueue.Dequeue();
+                    if (innerqueue.Count == 0)
+                    {
+                        // Shrinks the buffer once the last item is taken, so a burst of items does
+                        // not keep its memory.
+                        innerqueue.TrimExcess();
+                    }
+
+                }
+
+
+            }//Release lock
+
+            return item;
+        }
+
+        public T Peek()
+        {
+            T item = NullValue;
+            lock (syncObj)
+            {
+                if (innerqueue.Count > 0)
+                {
+                    item = innerqueue.Peek();
+                }
+            }//Release lock
+
+            return item;
+        }
+
+        public void AddRange(IEnumerable<T> collection)
+        {
+            if (collection == null)
+            {
+                return;
+            }
+            // The whole collection is added under one lock, so other threads never see it half
+            // added.
+            lock (syncObj)
+            {
+                foreach (T item in collection)
+                {
+                    innerqueue.Enqueue(item);
+                }
+            }//Release lock
+        }
+        public void Clear()
+        {
+            lock (syncObj)
+            {
+                innerqueue.Clear();
+                innerqueue.TrimExcess();
+            }//Release lock
+        }
+
+    }
+}
