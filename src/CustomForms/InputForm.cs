@@ -348,7 +348,7 @@ namespace CustomForms
             var ChBox = new CheckBox() { Top = Box2.Top + Box2.Height + 10, Font = PromptLbl.Font, Height = Box2.Height, Text = PromptChBox, Width = Box2.Width, Left = Box2.Left };
             // The handler is attached before Checked is assigned so that an initial true runs it
             // once.
-            ChBox.CheckStateChanged += ChBox_CheckStateChanged;
+            ChBox.CheckedChanged += ChBox_CheckStateChanged;
             ChBox.Checked = Checked;
             Panel.Controls.Add(ChBox);
 
@@ -407,8 +407,9 @@ namespace CustomForms
             CheckEnableContols.Add(Box3);
 
             var ChBox = new CheckBox() { Top = Box3.Top + Box3.Height + 10, Font = PromptLbl.Font, Height = Box3.Height, Text = PromptChBox, Width = Box3.Width, Left = Box3.Left };
-            ChBox.CheckStateChanged += ChBox_CheckStateChanged;
-            // Assigning true raises CheckStateChanged and disables Box3 before the dialog appears.
+            ChBox.CheckedChanged += ChBox_CheckStateChanged;
+            // Assigning true raises CheckedChanged (Mono raises no CheckStateChanged for it) and
+            // disables Box3 before the dialog appears.
             // Assigning false raises nothing, and Box3 keeps its default enabled state.
             ChBox.Checked = Checked;
             Panel.Controls.Add(ChBox);
@@ -478,7 +479,7 @@ namespace CustomForms
             CheckEnableContols.Add(Box3);
 
             var ChBox = new CheckBox() { Top = Box3.Top + Box3.Height + 10, Font = PromptLbl.Font, Height = Box3.Height, Text = PromptChBox, Width = Box3.Width, Left = Box3.Left };
-            ChBox.CheckStateChanged += ChBox_CheckStateChanged;
+            ChBox.CheckedChanged += ChBox_CheckStateChanged;
             ChBox.Checked = Checked;
             Panel.Controls.Add(ChBox);
 
