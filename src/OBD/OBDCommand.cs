@@ -217,13 +217,13 @@ namespace OBD
                         if (ansItem.AnsType == OBDAnswerItemType.Errors)
                         {
                             // Each payload byte holds two fault flags, the low nibble first and
-                            // then the high nibble. The slot index is (offset − 0x40) + 2·i. For
+                            // then the high nibble. The slot index is 2·(offset − 0x40) + 2·i. For
                             // Errors2 at 0x50, byte 0 maps to slots 32 and 33, which fits in 64
                             // slots only while the block stays within 16 bytes.
                             ansItem.ParsedErrorsArray = new bool[64];
                             for (int i = 0; i < ansItem.ValuesArray.Length; i++)
                             {
-                                byte t = (byte)((byte)ansItem.Offset - 0x40 + i * 2);
+                                byte t = (byte)(((byte)ansItem.Offset - 0x40) * 2 + i * 2);
                                 ansItem.ParsedErrorsArray[t] = !((ansItem.ValuesArray[i] & 0x0F) == 0);
                                 ansItem.ParsedErrorsArray[t + 1] = !((ansItem.ValuesArray[i] & 0xF0) == 0);
                             }
