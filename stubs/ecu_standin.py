@@ -28,6 +28,10 @@ def drift():  # RPM, speed, TPS, injection time and O2 move as time passes
     T[2], T[0x14] = int(90 * s), int(25 + 100 * s)
     T[0x24:0x26] = int(250 * (2.2 + 4 * s)).to_bytes(2, 'little')  # ms * 250
     T[0x15] = int(26 + 20 * math.sin(time.time() * 3))
+    # the second copies (ValuesOffsetFirstGen VSS2..IACVp2) hold the same readings
+    T[0x61], T[0x62:0x64] = T[2], T[0:2]
+    T[0x64:0x6A] = T[0x10:0x15] + T[0x17:0x18]
+    T[0x6C], T[0x6D], T[0x6E] = T[0x15], T[0x20], T[0x28]
 
 def answer(req):
     if req[:3] == b'\x68\x6A\xF5':

@@ -322,9 +322,9 @@ namespace OBD_PCScanner
 			if (this.OBD == null)
 				return;
 
-			if ((OBD.Status.ChStateFlag & global::OBD.ChangeStateFlag.NewErrorCodes) > 0)
+			if ((OBD.Status.ChStateFlag & global::OBD.ChangeStateFlag.NewErrors) > 0)
 			{
-				OBD.Status.ChStateFlag &= ~global::OBD.ChangeStateFlag.NewErrorCodes;
+				OBD.Status.ChStateFlag &= ~global::OBD.ChangeStateFlag.NewErrors;
 				// The list is rebuilt from scratch, and codes whose description matches one
 				// already added are skipped. Each code is used as an index into
 				// ErrorCodesDescription, so a code outside that table throws.

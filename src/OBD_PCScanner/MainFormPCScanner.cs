@@ -54,7 +54,7 @@ namespace OBD_PCScanner
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem8;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem9;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
-        private ExControls.RVSToolStrip toolStrip;
+        private ExControls.OBLAVIOToolStrip toolStrip;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripButton ConnectBtn;
@@ -105,7 +105,7 @@ namespace OBD_PCScanner
         private InstrumentationControls.MultimediaButton IndicatorACClutch;
         private System.Windows.Forms.Button BtnClearErrors;
         private System.Windows.Forms.Button BtnReadErrors;
-        private ExControls.RVSListView LVErrorCodes;
+        private ExControls.OBLAVIOListView LVErrorCodes;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private InstrumentationControls.AdvancedLevel SensorMAP;
         private System.Windows.Forms.Label LblSensorECT;
@@ -359,7 +359,7 @@ namespace OBD_PCScanner
 
                             case OBDAnswerItemType.O2:
                                 // вычислим реальное значение напряжения, чтобы подсчитать лямбда
-                                if (this.OBD.Params.O2Method == O2MonitorMethod.O2Stock)
+                                if (this.OBD.Params.O2Method == O2CalcMethod.Oxygen)
                                     v = OBDHelper.FormulaO2StockLambda((byte)it.Value);
                                 else 
                                 {
