@@ -50,12 +50,13 @@ namespace PostWin
     /// <summary>Shows the rows of its active page in a list.</summary>
     public class tScrollGrid : UserControl
     {
-        readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true };
+        readonly ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, VirtualMode = true };
         tScrollPage shown;
 
         public tScrollGrid()
         {
             Controls.Add(list);
+            list.RetrieveVirtualItem += (s, e) => e.Item = new ListViewItem(shown.Rows[e.ItemIndex].Columns) { ForeColor = shown.Rows[e.ItemIndex].ForeColor };
         }
 
         public List<tScrollPage> Pages { get; } = new List<tScrollPage>();
@@ -69,23 +70,20 @@ namespace PostWin
                 UpdateGrid();
         }
 
-        /// <summary>Adds the rows the active page got since the last call.</summary>
+        /// <summary>Shows the rows the active page has now.</summary>
         public void UpdateGrid()
         {
             tScrollPage p = Pages[ActivePage];
             if (p != shown)
             {
                 shown = p;
-                list.Clear();
+                list.Columns.Clear();
                 foreach (ColumnInfo c in p.Columns)
                     list.Columns.Add(c.Text, c.Width);
             }
-            list.BeginUpdate();
-            for (int i = list.Items.Count; i < p.Rows.Count; i++)
-                list.Items.Add(new ListViewItem(p.Rows[i].Columns) { ForeColor = p.Rows[i].ForeColor });
-            list.EndUpdate();
-            if (p.ListAutoScroll && list.Items.Count > 0)
-                list.EnsureVisible(list.Items.Count - 1);
+            list.VirtualListSize = p.Rows.Count;
+            if (p.ListAutoScroll && p.Rows.Count > 0)
+                list.EnsureVisible(p.Rows.Count - 1);
         }
     }
 
