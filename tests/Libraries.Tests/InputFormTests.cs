@@ -3,9 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CustomForms;
+using Tests;
 using Xunit;
 
 namespace Libraries.Tests
@@ -33,20 +33,10 @@ namespace Libraries.Tests
             finally { f.VisibleChanged -= h; }
         }
 
-        static void OnUiThread(Action a)
-        {
-            Exception err = null;
-            var t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (err != null) throw new Exception(err.ToString());
-        }
-
         [Fact]
         public void OverloadsReturnTypedValuesOnOkAndKeepThemOnCancel()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 var f = new InputForm(null);
                 string v = "1";
@@ -70,7 +60,7 @@ namespace Libraries.Tests
         [Fact]
         public void PatternFilterCheckboxAndLinkedCombo()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 var f = new InputForm(null);
                 MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);

@@ -13,6 +13,7 @@ using PostWin;
 using Steema.TeeChart;
 using Steema.TeeChart.Styles;
 using TD.SandDock;
+using Tests;
 using Xunit;
 
 namespace Program.Tests
@@ -52,16 +53,6 @@ namespace Program.Tests
                 Thread.Sleep(10);
             }
             Assert.True(done());
-        }
-
-        static void OnUiThread(Action a)
-        {
-            Exception err = null;
-            var t = new Thread(() => { try { a(); } catch (Exception ex) { err = ex; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (err != null) throw new Exception(err.ToString());
         }
 
         static void WithForm(bool fresh, Action<MainFormPCScanner> test)
@@ -129,7 +120,7 @@ namespace Program.Tests
         [Fact]
         public void StartsWithDefaultsAndKeepsSettingsBetweenRuns()
         {
-            OnUiThread(() =>
+            UiThread.Run(() =>
             {
                 WithForm(true, f =>
                 {
@@ -184,7 +175,7 @@ namespace Program.Tests
         [Fact]
         public void ReplayReachesGaugesLampsAndCharts()
         {
-            OnUiThread(() => WithForm(true, f =>
+            UiThread.Run(() => WithForm(true, f =>
             {
                 Call(f, "BtnFileOperation_Click", Get<ToolStripStatusLabel>(f, "BtnFileOperationPause"), EventArgs.Empty);
                 Replay(f, false);
@@ -233,7 +224,7 @@ namespace Program.Tests
         [Fact]
         public void ChartZoomScrollCursorLegendAndLabels()
         {
-            OnUiThread(() => WithForm(true, f =>
+            UiThread.Run(() => WithForm(true, f =>
             {
                 Replay(f);
                 Get<DocumentContainer>(f, "MainFormDocContainer").Documents.SelectedControl = Get<DockableWindow>(f, "WindowSeries");
@@ -307,7 +298,7 @@ namespace Program.Tests
         [Fact]
         public void ClearReceivedDataAsksFirst()
         {
-            OnUiThread(() => WithForm(true, f =>
+            UiThread.Run(() => WithForm(true, f =>
             {
                 Replay(f);
                 AnswerBox(DialogResult.No);
@@ -328,7 +319,7 @@ namespace Program.Tests
         [Fact]
         public void PortErrorShowsInLogWindowInRed()
         {
-            OnUiThread(() => WithForm(true, f =>
+            UiThread.Run(() => WithForm(true, f =>
             {
                 Get<ComboBox>(f, "ComboCOMPort").Text = "COM250";
                 Get<ToolStripButton>(f, "ConnectBtn").PerformClick();
