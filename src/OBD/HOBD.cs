@@ -95,6 +95,8 @@ namespace OBD
 
             LastAckTime = Environment.TickCount;
             fFatalError = "";
+            // Set at once, so a second call before the thread starts is refused above.
+            Status.State = HOBDState.Connecting;
 
             // The port is opened on a background thread so the caller is not blocked while
             // connecting.

@@ -253,10 +253,8 @@ namespace OBD
         }
 
         /// <summary>
-        /// Each range below overwrites d in sequence, and later checks then test the converted
-        /// value instead of the voltage. For example, a mid-range voltage gives d of about 14.6,
-        /// which then reaches the d &gt;= 1.0 check and returns 10.3. Reordering these ifs changes
-        /// the results.
+        /// Only the range that the voltage falls in applies. For example, a mid-range voltage of
+        /// 0.45 gives about 14.64, and 1.0 volt or more gives 10.3.
         /// </summary>
         public static double FormulaO2StockAFR(byte iValue)
         {
@@ -267,19 +265,19 @@ namespace OBD
             }
             // Voltages from 0.249 up to (but not including) 0.25 match none of the ranges and pass
             // through unchanged as volts.
-            if ((d >= 0.05) & (d <= 0.249))
+            else if ((d >= 0.05) & (d <= 0.249))
             {
                 d = Math.Round((double) (19.1 - (4.4 * (d / 0.249))), 2);
             }
-            if ((d >= 0.25) & (d <= 0.77))
+            else if ((d >= 0.25) & (d <= 0.77))
             {
                 d = Math.Round((double) (14.7 - (0.1 * (d / 0.749))), 2);
             }
-            if ((d > 0.77) & (d < 1.0))
+            else if ((d > 0.77) & (d < 1.0))
             {
                 d = Math.Round((double) ((10.3 * (1.0 / d)) + 0.5), 2);
             }
-            if (d >= 1.0)
+            else if (d >= 1.0)
             {
                 return 10.3;
             }

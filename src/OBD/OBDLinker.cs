@@ -334,6 +334,9 @@ namespace OBD
                 {
                     CurrCommand = CommandsQueue.Dequeue();
                     CurrCommand.SendTime = tc;
+                    // A command queued more than once waits for a new reply on each send.
+                    CurrCommand.ReceivedBytes = new byte[0];
+                    CurrCommand.ReceivedDataBytes = new byte[0];
 
                     //передаем на исполнение
                     SendData(CurrCommand.SendBytes);
@@ -359,7 +362,7 @@ namespace OBD
                             this.SendOBD2EnchModeReq();
                             Thread.Sleep(300);
                         }
-                        else if (CurrCommand.SendBytes[0] == 0x15)//clear errors command
+                        else if (CurrCommand.SendBytes[0] == 0x21)//clear errors command
                         {
                             Log.ErrorString = "Timeout: CLEAR ERRORS";
                         }
@@ -523,8 +526,8 @@ namespace OBD
                 RetCommand.StartTableOffset = 0x03;
                 RetCommand.TimeOut = 5000;
                 RetCommand.SendBytes = new byte[] { 0x23, 0x03, 0xDA };
-                // The same instance is queued three times. Its receive buffers and answer list are
-                // shared across all three sends.
+                // The same instance is queued three times. Its answer list is shared across all
+                // three sends; its receive buffers are emptied before each send.
                 CommandsQueue.Enqueue(RetCommand);
                 CommandsQueue.Enqueue(RetCommand);
                 CommandsQueue.Enqueue(RetCommand);
