@@ -298,13 +298,13 @@ namespace OBD_PCScanner
 
         // последняя точка должна быть прозрачна, тогда нет разрывов на графике
         // NAN или NO_DATE не всегда помогают делать разрыв
-        static void AddValueToSeries(Steema.TeeChart.Styles.Series s, double xx, double yy, Color c)
+        void AddValueToSeries(Steema.TeeChart.Styles.Series s, double xx, double yy, Color c)
         {
             // A jump of 3000 or more on the X axis since the last point counts as a gap. Example:
             // last X 1000, new X 4500, difference 3500, so a transparent point is added at 4500
             // first and the segment from 1000 to 4500 is not visibly drawn. The real point with
             // its colour follows at the same X.
-            if (s != null)
+            if (s != null && this.OBD.Params.PaintCharts)
             {
                 // проверим, не слишком ли далеко нарисована предыдущая линия, если да, то сделать разрыв
                 if (s.XValues.Count > 0 &&
@@ -318,8 +318,6 @@ namespace OBD_PCScanner
         void UpdateSeries()
         {
             if (this.OBD == null)
-                return;
-            if (!this.OBD.Params.PaintCharts)
                 return;
             
             // With no answers queued there is nothing to chart, and the shared sensor state stays
@@ -647,7 +645,7 @@ namespace OBD_PCScanner
             {
                 // IACVp + IACVc
                 // percent, mA
-                s = ss.NewIACVp.ToString("0") + "%, " + ss.NewIACVc.ToString("0") + "mA";
+                s = ss.NewIACVp.ToString("0") + "%, " + (Double.IsNaN(ss.NewIACVc) ? LblIACVcValue.Text : ss.NewIACVc.ToString("0")) + "mA";
                 if (LblIACVpValue.Text != s)
                     LblIACVpValue.Text = s;
             }

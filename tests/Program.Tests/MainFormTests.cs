@@ -222,6 +222,18 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void GaugesFollowReadingsWithChartsOff()
+        {
+            UiThread.Run(() => WithForm(true, f =>
+            {
+                Get<CheckBox>(f, "ChBoxPaintCharts").Checked = false;
+                Replay(f);
+                Assert.Equal("3000", Get<CircularGauge>(f, "SensorRPM").TextFooter);
+                Assert.Equal(0, Get<FastLine>(f, "SeriesRPM").XValues.Count);
+            }));
+        }
+
+        [Fact]
         public void ChartZoomScrollCursorLegendAndLabels()
         {
             UiThread.Run(() => WithForm(true, f =>
