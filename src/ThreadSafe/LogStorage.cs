@@ -15,13 +15,12 @@ namespace ThreadSafe
         public string DateStr{get{return this.CreateTime.ToString(" dd-MM-yyyy HH:mm:ss ");}}
         public override string ToString()
         {
-            // Both ToString and ShortToString stamp the time when they are called, not when the
-            // item was created.
-            return DateTime.Now.ToString(" dd-MM-yyyy HH:mm:ss ") + this.LogMessage;
+            // Both ToString and ShortToString stamp the time when the item was created.
+            return this.CreateTime.ToString(" dd-MM-yyyy HH:mm:ss ") + this.LogMessage;
         }
         public string ShortToString()
         {
-            return DateTime.Now.ToString("HH:mm:ss ") + this.LogMessage;
+            return this.CreateTime.ToString("HH:mm:ss ") + this.LogMessage;
         }
         public FontStyle Style;
         public string LogMessage;
@@ -157,11 +156,13 @@ namespace ThreadSafe
                 if (!string.IsNullOrEmpty(value))
                 {
                     // The colour is changed after the item is already in the queue, because
-                    // enqueueing overwrites it with the default colour. A reader on another thread
-                    // could dequeue the item before this line runs and see the default colour.
+                    // enqueueing overwrites it with the default colour. The mutex is held over both
+                    // steps, so no reader dequeues the item in between.
                     LogItem li = new LogItem() { LogMessage = value };
+                    LogMutex.WaitOne();
                     LogItems = li;
                     li.Color = ErrorColor;
+                    LogMutex.ReleaseMutex();
                 }
             }
         }

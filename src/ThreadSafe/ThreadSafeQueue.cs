@@ -1,13 +1,13 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace ThreadSafe
 {
     /// <summary>
-    /// Every member here works on innerqueue under syncObj; the inherited Queue&lt;T&gt; storage is
-    /// never touched, so callers using a base Queue&lt;T&gt; reference bypass the lock.
+    /// Every member here works on innerqueue under syncObj; enumeration goes over a snapshot.
     /// </summary>
-    public class ThreadSafeQueue<T> : Queue<T>
+    public class ThreadSafeQueue<T> : IEnumerable<T>
     {
         readonly object syncObj = new Object();
         readonly Queue<T> innerqueue = new Queue<T>();
@@ -102,6 +102,16 @@ namespace ThreadSafe
             }//Release lock
 
             return item;
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return ((IEnumerable<T>)ToArray).GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         public void AddRange(IEnumerable<T> collection)

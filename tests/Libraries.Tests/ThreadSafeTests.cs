@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Linq;
+using System.Threading;
 using ThreadSafe;
 using Xunit;
 
@@ -20,6 +23,13 @@ namespace Libraries.Tests
             Assert.Equal(Color.Red, items[1].Color);
             Assert.Equal(0, log.LogCount);
             Assert.Null(log.LogString);
+
+            // a message read later keeps the time it was logged at
+            DateTime before = DateTime.Now;
+            log.LogString = "queued";
+            DateTime after = DateTime.Now;
+            Thread.Sleep(1100);
+            Assert.Contains(log.LogString, new[] { before, after }.Select(t => t.ToString(" dd-MM-yyyy HH:mm:ss ") + "queued"));
         }
 
         [Fact]
@@ -27,6 +37,7 @@ namespace Libraries.Tests
         {
             var q = new ThreadSafeQueue<string>();
             q.AddRange(new[] { "a", "b" });
+            Assert.Equal(new[] { "a", "b" }, q);
             Assert.Equal("a", q.Dequeue());
             Assert.Equal("b", q.Dequeue());
             Assert.Null(q.Dequeue());
