@@ -11,24 +11,11 @@ namespace LinkSupport
     }
 
     /// <summary>
-    /// Открытый COM-порт канала
-    /// </summary>
-    public class LinkPort : SerialPort
-    {
-        public LinkPort(string PortName)
-            : base(PortName, 9600, Parity.None, 8, StopBits.One)
-        {
-        }
-
-        public bool isOpen { get { return IsOpen; } }
-    }
-
-    /// <summary>
     /// Канал связи с ЭБУ через COM-порт
     /// </summary>
     public class Linker : IDisposable
     {
-        public LinkPort P;
+        public SerialPort P;
         public bool Connected;
         public string FatalError;
 
@@ -40,7 +27,7 @@ namespace LinkSupport
         {
             try
             {
-                P = new LinkPort("COM" + PortNum);
+                P = new SerialPort("COM" + PortNum, 9600, Parity.None, 8, StopBits.One);
                 P.Open();
                 Connected = true;
             }

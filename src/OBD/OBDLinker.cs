@@ -324,7 +324,7 @@ namespace OBD
         /// </summary>
         private void UpdateThreadProc()
         {//read-write
-            while (P != null && P.isOpen)
+            while (P != null && P.IsOpen)
             {//таймер синхронизации и отработки команд СОМ
                 Update();
                 int tc = Environment.TickCount;
