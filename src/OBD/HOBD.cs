@@ -1,5 +1,4 @@
 using System;
-using System;
 using System.Threading;
 
 namespace OBD
@@ -216,7 +215,7 @@ namespace OBD
                             //весь набор флагов в числовой форме
                             ulong valFlags = (ulong)Status.Flags;
                             //вычислить смещение ответа в байтах
-                            int shiftAnsBits = (byte)((byte)oi.Offset - 0x08) * 8;
+                            int shiftAnsBits = (byte)((byte)oi.Offset - (byte)ValuesOffsetFirstGen.Flag1) * 8;
                             // The flag answer's Offset selects which byte of the 64-bit Flags
                             // value it replaces: offset 0x08 maps to byte 0 and each step up moves
                             // 8 bits, so offset 0x0A gives a shift of 16 and touches bits 16..23
@@ -262,7 +261,7 @@ namespace OBD
                             for (int ii = 0; ii < 64; ii++)
                             {
                                 if (oi.ParsedErrorsArray[ii])
-                                    Status.ErrorCodes.Add((byte)(ii));
+                                    Status.ErrorCodes.Add((byte)ii);
                             }
                             Status.ChStateFlag |= OBD.ChangeStateFlag.NewErrors;
                         }
@@ -355,9 +354,7 @@ namespace OBD
 
             Status.FileOperationActive = true;
 
-            Thread tthrd = new Thread(LoadHistoryProc);
-            tthrd.IsBackground = true;
-            Thread thrd = tthrd;
+            Thread thrd = new Thread(LoadHistoryProc);
             thrd.IsBackground = true;
             thrd.Priority = System.Threading.ThreadPriority.BelowNormal;
             thrd.Start();
@@ -378,7 +375,7 @@ namespace OBD
                     {
                         // The progress value is taken before the item is handled. For 50 of 200
                         // items it shows 25, and it never reaches 100 inside the loop.
-                        Status.FileOperationPercent = (int)(((float)q / (float)cmdAnsHist.list.Count) * 100.0F);
+                        Status.FileOperationPercent = (int)(((float)q / cmdAnsHist.list.Count) * 100.0F);
 
                         if (Status.FileOperationNeedCancel)
                             break;
@@ -407,7 +404,7 @@ namespace OBD
                             }
                             else
                             {
-                                iTimeDelay = (int)((double)iTimeDelay / (double)Params.SpeedLoadingHistory);
+                                iTimeDelay = (int)((double)iTimeDelay / Params.SpeedLoadingHistory);
                             }
                         }
 

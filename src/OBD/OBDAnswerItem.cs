@@ -39,8 +39,7 @@ namespace OBD
                             Value = int.Parse(strArray[2]),
                             AnsTime = int.Parse(strArray[3])
                         };
-                        byte[] valuesArray = OBDHelper.GetBytesFromHexString(strArray[4]);
-                        item.ValuesArray = valuesArray;
+                        item.ValuesArray = OBDHelper.GetBytesFromHexString(strArray[4]);
                         // An empty sixth field leaves Error as null, so a missing error and an
                         // empty error round-trip the same way.
                         if (!string.IsNullOrEmpty(strArray[5]))

@@ -223,7 +223,7 @@ namespace OBD
                             ansItem.ParsedErrorsArray = new bool[64];
                             for (int i = 0; i < ansItem.ValuesArray.Length; i++)
                             {
-                                byte t = (byte)(((byte)ansItem.Offset - 0x40) * 2 + i * 2);
+                                byte t = (byte)(((byte)ansItem.Offset - (byte)ValuesOffsetFirstGen.Errors1) * 2 + i * 2);
                                 ansItem.ParsedErrorsArray[t] = !((ansItem.ValuesArray[i] & 0x0F) == 0);
                                 ansItem.ParsedErrorsArray[t + 1] = !((ansItem.ValuesArray[i] & 0xF0) == 0);
                             }

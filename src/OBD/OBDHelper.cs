@@ -110,9 +110,8 @@ namespace OBD
             byte[] buffer = new byte[0];
             if ((arr != null) && (arr.Length > 0))
             {
-                byte[] destinationArray = new byte[arr.Length - 1];
-                Array.Copy(arr, 1, destinationArray, 0, destinationArray.Length);
-                buffer = destinationArray;
+                buffer = new byte[arr.Length - 1];
+                Array.Copy(arr, 1, buffer, 0, buffer.Length);
             }
             return buffer;
         }
@@ -131,7 +130,7 @@ namespace OBD
         public static double FormulaBaroInkPA(byte value)
         {
             // Rounds to whole units. For example 100 * 0.716 - 5 = 66.6, which rounds to 67.
-            return Math.Round((double) ((value * 0.716) - 5.0), 0);
+            return Math.Round((value * 0.716) - 5.0, 0);
         }
 
         public static double FormulaCLV(byte value)
@@ -154,7 +153,7 @@ namespace OBD
 
         public static double FormulaEGRLiftV(byte value)
         {
-            return (((double) value) / 51.3);
+            return (value / 51.3);
         }
 
         public static double FormulaEGRSens(byte value)
@@ -190,23 +189,18 @@ namespace OBD
         /// </summary>
         public static double FormulaIgnAdv(byte value, ADVCalcMethod method)
         {
-            double num = 0.0;
             switch (method)
             {
                 case ADVCalcMethod.Crank:
-                    num = (((double) value) - 128.0) / 2.0;
-                    return num;
+                    return (value - 128.0) / 2.0;
 
                 case ADVCalcMethod.Distrib:
-                    num = (((double) value) - 28.0) / 2.8444;
-                    return num;
+                    return (value - 28.0) / 2.8444;
 
                 case ADVCalcMethod.Obd1:
-                    num = (((double) value) - 21.0) / 4.266;
-                    return num;
+                    return (value - 21.0) / 4.266;
             }
-            num = (((double) value) - 128.0) / 2.0;
-            return num;
+            return (value - 128.0) / 2.0;
         }
 
         public static double FormulaIgnLim(byte value)
@@ -224,7 +218,7 @@ namespace OBD
             {
                 value = ((value << 8) & 0xff00) | ((value >> 8) & 0xff);
             }
-            return (((double) value) / 250.0);
+            return (value / 250.0);
         }
 
         public static double FormulaKnockSens(byte value)
@@ -236,20 +230,19 @@ namespace OBD
         {
             // 153 gives 0. Results are signed and rounded to one decimal, for example 163 gives
             // 2.4.
-            return Math.Round((double) ((value - 153) * 0.2351), 1);
+            return Math.Round((value - 153) * 0.2351, 1);
         }
 
         public static double FormulaMAPInkPA(byte value)
         {
             // Same scaling as FormulaBaroInkPA. Both must change together if the sensor scaling
             // differs.
-            return Math.Round((double) ((value * 0.716) - 5.0), 0);
+            return Math.Round((value * 0.716) - 5.0, 0);
         }
 
         public static double FormulaMAPInV(byte value)
         {
-            double d = ((double) value) / 51.3;
-            return Math.Round(d, 2);
+            return Math.Round(value / 51.3, 2);
         }
 
         /// <summary>
@@ -267,15 +260,15 @@ namespace OBD
             // through unchanged as volts.
             else if ((d >= 0.05) & (d <= 0.249))
             {
-                d = Math.Round((double) (19.1 - (4.4 * (d / 0.249))), 2);
+                d = Math.Round(19.1 - (4.4 * (d / 0.249)), 2);
             }
             else if ((d >= 0.25) & (d <= 0.77))
             {
-                d = Math.Round((double) (14.7 - (0.1 * (d / 0.749))), 2);
+                d = Math.Round(14.7 - (0.1 * (d / 0.749)), 2);
             }
             else if ((d > 0.77) & (d < 1.0))
             {
-                d = Math.Round((double) ((10.3 * (1.0 / d)) + 0.5), 2);
+                d = Math.Round((10.3 * (1.0 / d)) + 0.5, 2);
             }
             else if (d >= 1.0)
             {
@@ -296,7 +289,7 @@ namespace OBD
         /// </summary>
         public static int FormulaRPM(int Value, RPMCalcMethod method, bool InverseBytes)
         {
-            int num = 0;
+            int rpm = 0;
             if (Value != 0)
             {
                 if (InverseBytes)
@@ -309,27 +302,27 @@ namespace OBD
                 switch (method)
                 {
                     case RPMCalcMethod.Obd0:
-                        num = (int) (1848000.0 / ((double) Value));
+                        rpm = (int) (1848000.0 / Value);
                         break;
 
                     case RPMCalcMethod.Obd1:
-                        num = (int) (1875000.0 / ((double) Value));
+                        rpm = (int) (1875000.0 / Value);
                         break;
 
                     case RPMCalcMethod.Obd2a:
-                        num = (int) (Value / 4f);
+                        rpm = (int) (Value / 4f);
                         break;
 
                     case RPMCalcMethod.ObdII:
-                        num = (int) (Value / 4f);
+                        rpm = (int) (Value / 4f);
                         break;
 
                     default:
-                        num = (int) (1920000.0 / ((double) Value));
+                        rpm = (int) (1920000.0 / Value);
                         break;
                 }
             }
-            return num;
+            return rpm;
         }
 
         public static double FormulaTempInCelsius(byte value)
@@ -341,13 +334,12 @@ namespace OBD
 
         public static double FormulaTPSP(byte value)
         {
-            return (((double) value) / 2.561);
+            return (value / 2.561);
         }
 
         public static double FormulaTPSV(byte value)
         {
-            double d = ((double) value) / 51.3;
-            return Math.Round(d, 2);
+            return Math.Round(value / 51.3, 2);
         }
 
         /// <summary>
@@ -356,13 +348,11 @@ namespace OBD
         /// </summary>
         public static double Formula_CT_LT_Correction(byte value)
         {
-            double num = 0.0;
             if (value == 0)
             {
                 value = 0x80;
             }
-            num = ((value / 128.0) - 1.0) * 100.0;
-            return num;
+            return ((value / 128.0) - 1.0) * 100.0;
         }
 
         /// <summary>
@@ -383,10 +373,6 @@ namespace OBD
                     {
                         if (!string.IsNullOrEmpty(strArray[i]))
                         {
-                            if (arr == null)
-                            {
-                                arr = new byte[0];
-                            }
                             Array.Resize<byte>(ref arr, arr.Length + 1);
                             arr[arr.Length - 1] = byte.Parse(strArray[i], System.Globalization.NumberStyles.AllowHexSpecifier);
                         }
@@ -403,31 +389,31 @@ namespace OBD
         /// </summary>
         public static byte GetCheckSum(byte[] Arr, bool IgnoreLastByte)
         {
-            int num = 0;
+            int sum = 0;
             if ((Arr != null) && (Arr.Length > 0))
             {
-                int num2 = Arr.Length;
+                int count = Arr.Length;
                 // Skips a trailing checksum slot so a frame with its last byte reserved can be
                 // checksummed in place.
                 if (IgnoreLastByte)
                 {
-                    num2--;
+                    count--;
                 }
-                num = 0x100;
-                if (num2 > 0)
+                sum = 0x100;
+                if (count > 0)
                 {
-                    for (int i = 0; i < num2; i++)
+                    for (int i = 0; i < count; i++)
                     {
-                        num -= Arr[i];
-                        if (num < 0)
+                        sum -= Arr[i];
+                        if (sum < 0)
                         {
-                            // Wraps below zero to keep num within 0..255 after each byte.
-                            num = 0x100 + num;
+                            // Wraps below zero to keep sum within 0..255 after each byte.
+                            sum = 0x100 + sum;
                         }
                     }
                 }
             }
-            return (byte) num;
+            return (byte) sum;
         }
 
         /// <summary>
@@ -460,25 +446,25 @@ namespace OBD
         /// </summary>
         public static byte GetLenOBDSensorAnswer(ValuesOffsetFirstGen offs)
         {
-            byte num = 1;
+            byte len = 1;
             switch (offs)
             {
                 case ValuesOffsetFirstGen.RPM:
                 case ValuesOffsetFirstGen.Inj:
                 case ValuesOffsetFirstGen.RPM2:
-                    num = 2;
+                    len = 2;
                     break;
 
                 case ValuesOffsetFirstGen.ECUID:
-                    num = 10;
+                    len = 10;
                     break;
 
                 case ValuesOffsetFirstGen.Errors1:
                 case ValuesOffsetFirstGen.Errors2:
-                    num = 0x10;
+                    len = 0x10;
                     break;
             }
-            return num;
+            return len;
         }
 
         /// <summary>

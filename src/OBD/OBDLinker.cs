@@ -112,7 +112,7 @@ namespace OBD
         /// Whatever is left stays in data for the next frame. The length byte counts the whole
         /// frame, including head, length and checksum.
         /// </summary>
-        private void Decode(ref byte[] data)//
+        private void Decode(ref byte[] data)
         {
             if (data != null && data.Length > 0 && CurrCommand != null)
             {
@@ -385,8 +385,8 @@ namespace OBD
             {
                 this.CommandsQueue.Enqueue(new OBDCommand()
                 {
-                    StartTableOffset = 0x15,
-                    SendBytes = OBDHelper.GetSendBytesFor20H(0x15, 1)
+                    StartTableOffset = (byte)ValuesOffsetFirstGen.O2,
+                    SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.O2, 1)
                 });
             }
         }
@@ -398,8 +398,8 @@ namespace OBD
         {
             CommandsQueue.Enqueue(new OBDCommand()
             {
-                StartTableOffset = 0x76,
-                SendBytes = OBDHelper.GetSendBytesFor20H(0x76, 10)
+                StartTableOffset = (byte)ValuesOffsetFirstGen.ECUID,
+                SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.ECUID, 10)
             });
         }
 
@@ -446,21 +446,19 @@ namespace OBD
         {
             if (this.CommandsQueue.Count < 2)
             {
-                OBDCommand RetCommand = null;
-
-                RetCommand = new OBDCommand();
-                RetCommand.StartTableOffset = (byte)0x00;
-                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x00, 16);
+                OBDCommand RetCommand = new OBDCommand();
+                RetCommand.StartTableOffset = 0x00;
+                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H(0x00, 16);
                 CommandsQueue.Enqueue(RetCommand);
 
                 RetCommand = new OBDCommand();
-                RetCommand.StartTableOffset = (byte)0x10;
-                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x10, 16);
+                RetCommand.StartTableOffset = 0x10;
+                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H(0x10, 16);
                 CommandsQueue.Enqueue(RetCommand);
 
                 RetCommand = new OBDCommand();
-                RetCommand.StartTableOffset = (byte)0x20;
-                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x20, 16);
+                RetCommand.StartTableOffset = 0x20;
+                RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H(0x20, 16);
                 CommandsQueue.Enqueue(RetCommand);
 
                 RetCommand.LastCommandInCommandChain = true;//последняя команда в цепочке, выполняемая без перерыва
@@ -501,17 +499,15 @@ namespace OBD
             // Pending requests are discarded so that the error read goes out next. A command
             // already in flight still runs to completion.
             CommandsQueue.Clear();
-            OBDCommand RetCommand = null;
-
             //---------------------Errors1 & Errors2-------------------------
-            RetCommand = new OBDCommand();
-            RetCommand.StartTableOffset = (byte)0x40;
-            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x40, 16);
+            OBDCommand RetCommand = new OBDCommand();
+            RetCommand.StartTableOffset = (byte)ValuesOffsetFirstGen.Errors1;
+            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.Errors1, 16);
             CommandsQueue.Enqueue(RetCommand);
 
             RetCommand = new OBDCommand();
-            RetCommand.StartTableOffset = (byte)0x50;
-            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x50, 16);
+            RetCommand.StartTableOffset = (byte)ValuesOffsetFirstGen.Errors2;
+            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.Errors2, 16);
             CommandsQueue.Enqueue(RetCommand);
 
             RetCommand.LastCommandInCommandChain = true;//последняя команда в цепочке, выполняемая без перерыва
@@ -521,8 +517,7 @@ namespace OBD
         {
             if (CommandsQueue.Count == 0)
             {
-                OBDCommand RetCommand = null;
-                RetCommand = new OBDCommand();
+                OBDCommand RetCommand = new OBDCommand();
                 RetCommand.StartTableOffset = 0x03;
                 RetCommand.TimeOut = 5000;
                 RetCommand.SendBytes = new byte[] { 0x23, 0x03, 0xDA };
@@ -554,8 +549,7 @@ namespace OBD
         {
             if (CommandsQueue.Count == 0)
             {
-                OBDCommand RetCommand = null;
-                RetCommand = new OBDCommand();
+                OBDCommand RetCommand = new OBDCommand();
                 RetCommand.StartTableOffset = 0x03;
                 RetCommand.TimeOut = 5000;
                 RetCommand.SendBytes = new byte[] { 0x40, 0x05, 0x78, 0x05, 0x3E };
@@ -583,9 +577,7 @@ namespace OBD
             // Sequence: clear errors, then re-read both error blocks so the display shows the
             // result. The longer timeout gives the ECU time to answer the clear.
             CommandsQueue.Clear();
-            OBDCommand RetCommand = null;
-
-            RetCommand = new OBDCommand();
+            OBDCommand RetCommand = new OBDCommand();
             RetCommand.StartTableOffset = 0x03;
             RetCommand.TimeOut = 5000;
             RetCommand.SendBytes = new byte[] { 0x21, 0x04, 0x03, 0xD8 };
@@ -594,13 +586,13 @@ namespace OBD
 
             //---------------------Errors1 & Errors2-------------------------
             RetCommand = new OBDCommand();
-            RetCommand.StartTableOffset = (byte)0x40;
-            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x40, 16);
+            RetCommand.StartTableOffset = (byte)ValuesOffsetFirstGen.Errors1;
+            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.Errors1, 16);
             CommandsQueue.Enqueue(RetCommand);
 
             RetCommand = new OBDCommand();
-            RetCommand.StartTableOffset = (byte)0x50;
-            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)0x50, 16);
+            RetCommand.StartTableOffset = (byte)ValuesOffsetFirstGen.Errors2;
+            RetCommand.SendBytes = OBDHelper.GetSendBytesFor20H((byte)ValuesOffsetFirstGen.Errors2, 16);
             CommandsQueue.Enqueue(RetCommand);
 
             RetCommand.LastCommandInCommandChain = true;//последняя команда в цепочке, выполняемая без перерыва
