@@ -85,10 +85,9 @@ namespace OBD_PCScanner
                 ulong flag = 1UL << flagN;
 
                 // check present flag
-                const ulong FlagsMask = 0x0100088F6704089F;
-                // Only bits set in this mask get a flag name; other cells stay blank but are still
-                // coloured by the live flags.
-                bool isPresent = (FlagsMask & flag) != 0;
+                // Only bits of HOBDFlags.AllOn get a flag name; other cells stay blank but are
+                // still coloured by the live flags.
+                bool isPresent = ((ulong)HOBDFlags.AllOn & flag) != 0;
 
                 // draw cells
                 FastCell.Text = isPresent ? ((HOBDFlags) flag).ToString() : "";

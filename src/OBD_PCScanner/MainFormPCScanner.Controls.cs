@@ -38,7 +38,7 @@ namespace OBD_PCScanner
 				// written when that value changes, which avoids repainting the gauge for changes
 				// below a tenth.
 				if (SensorOdometr.Value != (int)(value * 10.0))
-					SensorOdometr.Value = (float)((int)(value * 10.0));
+					SensorOdometr.Value = (int)(value * 10.0);
 
 				value = OBD.Status.EngineState.MomentumLiters100;
 				// NaN, when no rate is available yet, is shown as "- - -" rather than "NaN".
@@ -426,16 +426,12 @@ namespace OBD_PCScanner
 		{
 			if (e.ValueIndex > -1 && sender == this.SensorsChart.Axes.Bottom)
 			{
-				Steema.TeeChart.Axis axis = (Steema.TeeChart.Axis)sender;
 				// X values are milliseconds since the start of the session. Adding them to
 				// DateTime.MinValue only serves to format them, so 75250 ms is shown as
 				// "01:15:250". Minutes wrap after an hour.
 				double X = e.Series.XValues[e.ValueIndex];
 				System.TimeSpan tsSpan = System.TimeSpan.FromMilliseconds(X);
-				System.DateTime MyDateTime = new System.DateTime();
-				MyDateTime = System.DateTime.MinValue;
-				MyDateTime = MyDateTime.Add(tsSpan);
-				e.LabelText = MyDateTime.ToString("mm:ss:fff");
+				e.LabelText = System.DateTime.MinValue.Add(tsSpan).ToString("mm:ss:fff");
 			}
 		}
 
@@ -537,7 +533,7 @@ namespace OBD_PCScanner
 			}
 		}
 
-		private void RBtnLogDataMode_CheckedChanged(object sender, EventArgs e2)
+		private void RBtnLogDataMode_CheckedChanged(object sender, EventArgs e)
 		{
 			if (this.OBD == null)
 				return;
@@ -607,15 +603,15 @@ namespace OBD_PCScanner
 			if (sender == ComboECUSettingsRPM && this.OBD != null && ComboECUSettingsRPM.SelectedIndex > -1)
 			{
 				// The combo index is cast straight to the enum, so the item order must match the
-				// declared order of RPMCalcMethod. Index 3 also turns on OBDIIEcu, and index 1
-				// forces the ADV method to index 2.
+				// declared order of RPMCalcMethod. ObdII also turns on OBDIIEcu, and Obd1 forces
+				// the ADV method to Obd1.
 				this.OBD.Params.RMPMethod = (OBD.RPMCalcMethod)ComboECUSettingsRPM.SelectedIndex;
-				if (ComboECUSettingsRPM.SelectedIndex == 3)
+				if (ComboECUSettingsRPM.SelectedIndex == (int)global::OBD.RPMCalcMethod.ObdII)
 					this.OBD.Params.OBDIIEcu = true;
 				else
 					this.OBD.Params.OBDIIEcu = false;
-				if (ComboECUSettingsRPM.SelectedIndex == 1)
-					ComboECUSettingsADV.SelectedIndex = 2;
+				if (ComboECUSettingsRPM.SelectedIndex == (int)global::OBD.RPMCalcMethod.Obd1)
+					ComboECUSettingsADV.SelectedIndex = (int)global::OBD.ADVCalcMethod.Obd1;
 			}
 			if (sender == ComboECUSettingsO2 && this.OBD != null && ComboECUSettingsO2.SelectedIndex > -1)
 				this.OBD.Params.O2Method = (OBD.O2CalcMethod)ComboECUSettingsO2.SelectedIndex;
@@ -623,7 +619,7 @@ namespace OBD_PCScanner
 				this.OBD.Params.ADVMethod = (OBD.ADVCalcMethod)ComboECUSettingsADV.SelectedIndex;
 		}
 
-		private void ComboFpsSettings_SelectedIndexChanged(object sender2, System.EventArgs e)
+		private void ComboFpsSettings_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if (this.OBD != null && ComboFpsSettings.SelectedIndex > -1)
 				this.OBD.Params.MFFps = ComboFpsSettings.SelectedIndex;

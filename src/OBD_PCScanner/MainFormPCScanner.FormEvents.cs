@@ -90,16 +90,12 @@ namespace OBD_PCScanner
 			// ZoomSpan is the visible width of the bottom axis. For a zoom to 120..180, the span
 			// is 60, LargeChange is 48 and Value is 120.
 			this.ZoomSpan = this.SensorsChart.Axes.Bottom.Maximum - this.SensorsChart.Axes.Bottom.Minimum;
-			double MaxX = this.SensorsChart.Axes.Bottom.MaxXValue;
-			double MinX = this.SensorsChart.Axes.Bottom.MinXValue;
 			this.ScrollBarSeries.Maximum = (int)this.SensorsChart.Axes.Bottom.MaxXValue;
 			this.ScrollBarSeries.LargeChange = (int)(this.ZoomSpan * 0.8);
 			this.ScrollBarSeries.Value = (int)(this.SensorsChart.Axes.Bottom.Minimum);
 		}
 		void SensorsChart_UndoneZoom(object sender, EventArgs e)
 		{
-			double Z = this.SensorsChart.Axes.Bottom.Maximum;
-			double A = this.SensorsChart.Axes.Bottom.Minimum;
 			// A zero span marks the unzoomed state. LargeChange then covers the whole X range.
 			this.ZoomSpan = 0;
 			double MaxX = this.SensorsChart.Axes.Bottom.MaxXValue;
@@ -193,8 +189,7 @@ namespace OBD_PCScanner
 			if (this.FS != null)
 			{
 				// The layout is captured before Save so the file holds the current docking.
-				string dockLayout = DockManager.GetLayout();
-				this.FS.DockLayout = dockLayout;
+				this.FS.DockLayout = DockManager.GetLayout();
 				this.FS.GetFromForm(this);
 				this.FS.SeriesOxygenVisible = this.SeriesOxygen.Visible;
 				this.FS.SeriesRPMVisible = this.SeriesRPM.Visible;
