@@ -132,7 +132,7 @@ namespace CustomForms
             CancelBtn.Top = 180;
 
             Text = Title;
-            PromptLbl.Text = Prompt;;
+            PromptLbl.Text = Prompt;
 
             var Box = new TextBox() { Left = PromptLbl.Left, Top = PromptLbl.Top + PromptLbl.Height };
             Box.Width = Panel.Width - Box.Left*2;
@@ -572,7 +572,7 @@ namespace CustomForms
             CancelBtn.Top = 180;
 
             Text = Title;
-            PromptLbl.Text = Prompt; ;
+            PromptLbl.Text = Prompt;
 
             var Box = new ComboBox() { Left = PromptLbl.Left, Top = PromptLbl.Top + PromptLbl.Height };
             Box.Width = Panel.Width - Box.Left * 2;

@@ -19,12 +19,10 @@ namespace ThreadSafe
         {
             get
             {
-                int count;
                 lock (syncObj)
                 {
-                    count = innerqueue.Count;
+                    return innerqueue.Count;
                 }
-                return count;
             }
         }
 
@@ -36,24 +34,20 @@ namespace ThreadSafe
         {
             get
             {
-                T[] array;
                 lock (syncObj)
                 {
-                    array = innerqueue.ToArray();
+                    return innerqueue.ToArray();
                 }
-                return array;
             }
         }
 
        
         public bool Contains(T itm)
         {
-            bool contains;
             lock (syncObj)
             {
-                contains = innerqueue.Contains(itm);
+                return innerqueue.Contains(itm);
             }
-            return contains;
         }
 
         public void Enqueue(T item)
